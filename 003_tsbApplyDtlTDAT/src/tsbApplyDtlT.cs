@@ -1,0 +1,176 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+using System.Linq;
+using System.Collections.Generic;
+using System.Linq;
+using MyLibrary;
+namespace tsbApplyDtlT.DAT
+{
+    public class tsbApplyDtlT01
+    {
+        public DataTable getApplyDtlDataByYearAndNo(int tmptsbYear, int tmptsbApplyNo)
+        {
+            // "1=1" lets further conditions be added, each starting with AND.
+            string sql = @"
+select * from  tsbApplyDtl as A
+WHERE  1=1
+AND A.tsbApplyNo=@tsbApplyNo
+AND A.tsbYear=@tsbYear       ";
+
+            SqlParameter[] parameters = new SqlParameter[] {
+                //待檢单单号---------
+                new SqlParameter("@tsbYear", tmptsbYear )   ,
+                new SqlParameter("@tsbApplyNo", tmptsbApplyNo)   
+                                                            };
+
+            DataTable ret = DataBaseExt.SelectQueryData(sql, parameters);
+            return ret;
+        }
+
+
+        public void Del_tsbPayDtl(int tmptsbYear, int tmptsbApplyNo)
+        {
+
+            string sql = @"
+DELETE FROM  tsbApplyDtl
+
+WHERE tsbYear=@tsbYear
+AND  tsbApplyNo=@tsbApplyNo ";
+
+            SqlParameter[] parameters = new SqlParameter[] {
+                //待檢单单号---------
+                new SqlParameter("@tsbYear", tmptsbYear )   ,
+                new SqlParameter("@tsbApplyNo", tmptsbApplyNo)   
+                                                            };
+
+            DataBaseExt.SelectQueryData(sql, parameters);
+
+        }
+
+
+    }
+    public static class tsbApplyDtlT02
+    {
+       
+       
+
+        public static IEnumerable<T> DataTableToEntities<T>(DataTable dt)
+        {
+            foreach (DataRow row in dt.Rows)
+            {
+                var entity = Activator.CreateInstance<T>();
+
+                foreach (var col in dt.Columns.Cast<DataColumn>())
+                {
+                    // Every column of the table needs a public property of the same name on T.
+                    // Each value goes in as-is after the DBNull check, so its type must match the
+                    // property.
+                    typeof(T).GetProperty(col.ColumnName).SetValue(entity, row[col.ColumnName].DbNullToNull(), null);
+                }
+
+                // This method yields its results, so no row is read and nothing is created until
+                // the caller enumerates it.
+                yield return entity;
+            }
+        }
+
+
+        public static object DbNullToNull(this object original)
+        {
+            // Turns DBNull.Value into null, for assigning to reference or Nullable properties.
+            if (original == DBNull.Value) return null;
+            return original;
+        }
+        public static object NullToDbNull(this object original)
+        {
+            // Turns null into DBNull.Value, so a SqlParameter sends SQL NULL.
+            if (original == null) return DBNull.Value;
+            return original;
+        }
+        public static IList<T> ToList<T>(this DataTable table) where T : new()
+        {
+            // The property list is read once per table and reused for every row.
+            IList<PropertyInfo> properties = typeof(T).GetProperties().ToList();
+            IList<T> result = new List<T>();
+
+            foreach (var row in table.Rows)
+            {
+                var item = MappingItem<T>((DataRow)row, properties);
+                result.Add(item);
+            }
+
+            return result;
+        }
+        private static T MappingItem<T>(DataRow row, IList<PropertyInfo> properties) where T : new()
+        {
+
+            T item = new T();
+
+            foreach (var property in properties)
+            {
+
+                // Properties with no matching column are skipped and keep whatever value new T()
+                // gave them.
+                if (row.Table.Columns.Contains(property.Name))
+                {
+                    if (property.PropertyType == typeof(DateTime))
+                    {
+                        DateTime tmp;
+                        // Parsing goes through ToString, so it follows the current culture's date
+                        // format.
+                        if (DateTime.TryParse(row[property.Name].ToString(), out tmp))
+                        {
+                            property.SetValue(item, tmp, null);
+                        }
+                        else
+                        {
+                            property.SetValue(item, null, null);
+                        }
+                    }
+                    else if (property.PropertyType == typeof(decimal))
+                    {
+                        decimal tmp = 0;
+                        // Text that does not parse, including a DBNull column, leaves tmp at 0, so
+                        // the property gets 0 rather than an error.
+                        decimal.TryParse(row[property.Name].ToString(), out tmp);
+                        property.SetValue(item, tmp, null);
+                    }
+                    else if (property.PropertyType == typeof(double))
+                    {
+                        double tmp = 0;
+                        double.TryParse(row[property.Name].ToString(), out tmp);
+                        property.SetValue(item, tmp, null);
+                    }
+                    else if (property.PropertyType == typeof(int))
+                    {
+                        int tmp = 0;
+                        int.TryParse(row[property.Name].ToString(), out tmp);
+                        property.SetValue(item, tmp, null);
+                    }
+                    else if (row[property.Name] != DBNull.Value)
+                    {
+                        Type _t = Nullable.GetUnderlyingType(property.PropertyType);
+
+                        if (_t != null)
+                        {
+                            // A boxed column value is only accepted by a Nullable property if it
+                            // has the underlying type. For example, a short column is converted to
+                            // int before it is stored into an int? property.
+                            object safeValue = Convert.ChangeType(row[property.Name], _t);
+                            property.SetValue(item, safeValue, null);
+                        }
+                        else
+                        {
+                            property.SetValue(item, row[property.Name], null);
+                        }
+                    }
+                }
+            }
+
+            return item;
+
+        }
+    }
+}

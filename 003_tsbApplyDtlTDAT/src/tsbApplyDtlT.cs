@@ -10,6 +10,23 @@ namespace tsbApplyDtlT.DAT
 {
     public class tsbApplyDtlT01
     {
+        public int getSystemNo(int tmpDefault_Year, string tmpConnectionTxt)
+        {
+            // A year with no row gives tmpDefault_Year*10000.
+            string sql = @"
+select COALESCE(MAX(A.tsbYear*10000+A.tsbApplyNo), @tsbYear*10000) as SystemNo
+from  tsbApplyDtl as A
+WHERE A.tsbYear=@tsbYear       ";
+
+            SqlParameter[] parameters = new SqlParameter[] {
+                new SqlParameter("@tsbYear", tmpDefault_Year )
+                                                            };
+
+            DataTable ret = DataBaseExt.SelectQueryData(sql, parameters, tmpConnectionTxt);
+            return Convert.ToInt32(ret.Rows[0][0]);
+        }
+
+
         public DataTable getApplyDtlDataByYearAndNo(int tmptsbYear, int tmptsbApplyNo)
         {
             // "1=1" lets further conditions be added, each starting with AND.

@@ -1,7 +1,5 @@
 using System;
 using System.Data.Common;
-using Core.Domain;
-using Core.Log;
 using Core.Repository;
 using MyLibrary;
 using tsbApplyDtlT.Domain;

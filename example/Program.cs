@@ -48,6 +48,7 @@ namespace tsbApplyDtlT.Example
             tsbApplyDtlDTO dto = mapper.Map<tsbApplyDtlDTO>(Line(2024, 1, 1, 1000m));
             Console.WriteLine("map to DTO: " + dto.tsbYear + "/" + dto.tsbApplyNo + "/" + dto.tsbApplySeq + " " + dto.tsbMoney + " " + dto.tsbMemo);
 
+            Console.WriteLine("DeleteDataByKeys 1/2024/1: " + new tsbApplyDtlService(DataBaseExt.ConnectionString, Provider).DeleteDataByKeys(1, 2024, 1) + " line");
             new tsbApplyDtlT01().Del_tsbPayDtl(2024, 2);
             Print("Del_tsbPayDtl 2024/2, then 2024/2", biz.getApplyDtlDataByYearAndNo(2024, 2).ToList<tsbApplyDtl>());
         }

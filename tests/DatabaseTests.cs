@@ -10,6 +10,7 @@ using SqlServerStandIn;
 using tsbApplyDtlT.Biz;
 using tsbApplyDtlT.DAT;
 using tsbApplyDtlT.Domain;
+using tsbApplyDtlT.Interface.Service;
 using tsbApplyDtlT.Repository;
 using Xunit;
 
@@ -99,5 +100,14 @@ public class DatabaseTests : IDisposable
 
         Assert.Equal(new[] { "100 line 1", "999 changed", "300 memo only", "100 line 1", "100 line 1" },
             _repository.Select(AllKeys).Select(l => l.tsbMoney + " " + l.tsbMemo));
+    }
+
+    [Fact]
+    public void DeleteDataByKeysDeletesOnlyTheLineItsKeysName()
+    {
+        tsbApplyDtlService service = new tsbApplyDtlService(DataBaseExt.ConnectionString, Provider);
+        Assert.Equal(1, service.DeleteDataByKeys(1, 2024, 2));
+        Assert.Equal(0, service.DeleteDataByKeys(9, 2024, 1));
+        Assert.Equal("2024/1/1 2024/1/3 2024/2/1 2023/5/1", Keys(_repository.Select(AllKeys)));
     }
 }

@@ -15,8 +15,7 @@ namespace tsbApplyDtlT.Biz
         {
             // A new data-access object is created per call, so no state carries over between
             // calls; the year and connection text are passed through unchanged.
-            tsbApplyDtlT01 wkBaseObj = new tsbApplyDtlT01();
-            return wkBaseObj.getSystemNo(tmpDefault_Year, tmpConnectionTxt);
+            return new tsbApplyDtlT01().getSystemNo(tmpDefault_Year, tmpConnectionTxt);
         }                   
 
 
@@ -27,8 +26,7 @@ namespace tsbApplyDtlT.Biz
         public DataTable getApplyDtlDataByYearAndNo(int tmptsbYear, int tmptsbApplyNo)
         {
             // This overload takes no connection text, unlike getSystemNo.
-            tsbApplyDtlT01 wkBaseObj = new tsbApplyDtlT01();
-            return wkBaseObj.getApplyDtlDataByYearAndNo(tmptsbYear, tmptsbApplyNo);
+            return new tsbApplyDtlT01().getApplyDtlDataByYearAndNo(tmptsbYear, tmptsbApplyNo);
         }
 
 

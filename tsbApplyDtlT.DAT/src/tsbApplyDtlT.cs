@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Reflection;
 using System.Linq;
 using System.Collections.Generic;
-using System.Linq;
 using MyLibrary;
 namespace tsbApplyDtlT.DAT
 {
@@ -22,8 +21,7 @@ WHERE A.tsbYear=@tsbYear       ";
                 new SqlParameter("@tsbYear", tmpDefault_Year )
                                                             };
 
-            DataTable ret = DataBaseExt.SelectQueryData(sql, parameters, tmpConnectionTxt);
-            return Convert.ToInt32(ret.Rows[0][0]);
+            return Convert.ToInt32(DataBaseExt.SelectQueryData(sql, parameters, tmpConnectionTxt).Rows[0][0]);
         }
 
 
@@ -42,8 +40,7 @@ AND A.tsbYear=@tsbYear       ";
                 new SqlParameter("@tsbApplyNo", tmptsbApplyNo)   
                                                             };
 
-            DataTable ret = DataBaseExt.SelectQueryData(sql, parameters);
-            return ret;
+            return DataBaseExt.SelectQueryData(sql, parameters);
         }
 
 
@@ -79,7 +76,7 @@ AND  tsbApplyNo=@tsbApplyNo ";
             {
                 var entity = Activator.CreateInstance<T>();
 
-                foreach (var col in dt.Columns.Cast<DataColumn>())
+                foreach (DataColumn col in dt.Columns)
                 {
                     // Every column of the table needs a public property of the same name on T.
                     // Each value goes in as-is after the DBNull check, so its type must match the
@@ -112,10 +109,9 @@ AND  tsbApplyNo=@tsbApplyNo ";
             IList<PropertyInfo> properties = typeof(T).GetProperties().ToList();
             IList<T> result = new List<T>();
 
-            foreach (var row in table.Rows)
+            foreach (DataRow row in table.Rows)
             {
-                var item = MappingItem<T>((DataRow)row, properties);
-                result.Add(item);
+                result.Add(MappingItem<T>(row, properties));
             }
 
             return result;
@@ -168,15 +164,14 @@ AND  tsbApplyNo=@tsbApplyNo ";
                     }
                     else if (row[property.Name] != DBNull.Value)
                     {
-                        Type _t = Nullable.GetUnderlyingType(property.PropertyType);
+                        Type underlyingType = Nullable.GetUnderlyingType(property.PropertyType);
 
-                        if (_t != null)
+                        if (underlyingType != null)
                         {
                             // A boxed column value is only accepted by a Nullable property if it
                             // has the underlying type. For example, a short column is converted to
                             // int before it is stored into an int? property.
-                            object safeValue = Convert.ChangeType(row[property.Name], _t);
-                            property.SetValue(item, safeValue, null);
+                            property.SetValue(item, Convert.ChangeType(row[property.Name], underlyingType), null);
                         }
                         else
                         {

@@ -17,7 +17,7 @@ using tsbApplyDtlT.Repository;
 namespace tsbApplyDtlT.Example
 {
     /// <summary>
-    /// Calls each job of the library once on a fresh SQLite file, through the SQL Server stand-in.
+    /// Calls each operation of the library once on a fresh SQLite file, through the SQL Server stand-in.
     /// </summary>
     class Program
     {
